@@ -48,6 +48,7 @@ public class Selectmanage : MonoBehaviour {
 
 	public void	levelselect(UIButton uibutton)
 	{
+		GlovalScripts.gv_level_Index = System.Array.IndexOf(ubtt, uibutton);
 	}
 
 	public void Level_Start()
@@ -97,8 +98,8 @@ public class Selectmanage : MonoBehaviour {
     }
     public void sound_Button()
     {
-      
-
+        GlovalScripts.audio_stop = !GlovalScripts.audio_stop;
+        AudioListener.pause = GlovalScripts.audio_stop;
     }
 
 }

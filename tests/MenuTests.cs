@@ -16,4 +16,27 @@ public class MenuTests
 		Assert.Equal(Scenes.Menu, Application.loadedLevelName);
 		Assert.True(Play.On("Selectmanage.ngui_Obj"));
 	}
+
+	[Fact]
+	public void ChoosingALevelButtonPlaysThatMission()
+	{
+		Host host = Play.Menu();
+		Play.Run(host, "click Play_Button", "click levelselect Selectmanage.ubtt[2]", "click Level_Start", "wait 1");
+		Assert.Equal(2, GlovalScripts.gv_level_Index);
+		Assert.StartsWith("Mission 3\n", Play.Text("GameLogicScript.brifing_label"));
+	}
+
+	[Fact]
+	public void SoundButtonTogglesSoundAndTheMissionKeepsItOff()
+	{
+		Host host = Play.Menu();
+		Play.Run(host, "click sound_Button");
+		Assert.True(GlovalScripts.audio_stop);
+		Assert.True(AudioListener.pause);
+		Play.Run(host, "click sound_Button");
+		Assert.False(AudioListener.pause);
+
+		Play.Run(host, "click sound_Button", "click Level_Start", "click skip_func", "wait 0.1", "click pause_func", "click resume_func", "wait 0.1");
+		Assert.True(AudioListener.pause);
+	}
 }
