@@ -574,8 +574,8 @@ public class GameLogicScript : MonoBehaviour {
 		{
 			if(GlovalScripts.gv_level_Index == 5)
 			{
-				// Level 5 succeeds when levelTime goes negative; only ElapsedTime lowers it, and
-				// that method is not called from Update.
+				// Level 5 succeeds when the level clock, counted down by ElapsedTime, runs out.
+				ElapsedTime();
 				if(levelTime < 0)
 				{
 					GlovalScripts.Chang_Level_Succese_flag = true;

@@ -1451,10 +1451,12 @@ public class GameUI : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Goes back to level select without touching timeScale.
+	/// Goes back to level select; like main_menu_func it sets timeScale back to 1, because the
+	/// pause, dead and success panels froze time.
 	/// </summary>
 	public void Level_selcet_return_func()
 	{
+		Time.timeScale=1;
 		Application.LoadLevel("levelSelect");
 	}
 	

@@ -6,7 +6,7 @@ public class SpeedMachine : MonoBehaviour {
 
 	public UILabel speed_label;
 
-	private int speed;
+	private float speed;
 
 	private float height_val;
 	void Start () {
@@ -21,10 +21,9 @@ public class SpeedMachine : MonoBehaviour {
 		transform.localPosition = new Vector3(85,Mathf.Lerp(transform.localPosition.y,speed_slider.value*200 - 100,Time.deltaTime*0.1f),0);
 
 
-		// FloorToInt on each frame's small lerp step rounds the speed down, so it can stall below
-		// the target of slider times 300.
-		speed = Mathf.FloorToInt(Mathf.Lerp(speed, speed_slider.value*300 ,Time.deltaTime*0.3f));
+		// The eased speed stays unrounded, so it reaches slider times 300; only the label is floored.
+		speed = Mathf.Lerp(speed, speed_slider.value*300 ,Time.deltaTime*0.3f);
 
-		speed_label.text = speed.ToString()+"m/s";
+		speed_label.text = Mathf.FloorToInt(speed).ToString()+"m/s";
 	}
 }
