@@ -73,11 +73,6 @@ namespace UnityEngine
 			get { return GetComponent(typeof(Light)) as Light; }
 		}
 
-		public bool activeSelf
-		{
-			get { return active; }
-		}
-
 		public bool activeInHierarchy
 		{
 			get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
