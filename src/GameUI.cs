@@ -1356,7 +1356,7 @@ public class GameUI : MonoBehaviour
 			GlovalScripts.succes_flag=true;
 			
 			//过完所有关卡
-			if(GlovalScripts.gv_level_Index>=4)
+			if(GlovalScripts.gv_level_Index>=19)
 			{
 				succes_pannel_end.gameObject.SetActive(true);
 			}
@@ -1547,7 +1547,7 @@ public class GameUI : MonoBehaviour
 	
 	/// <summary>
 	/// Below index 19 this moves to the next level and reloads the scene. Start then builds it from
-	/// the new index.
+	/// the new index. At 19 it moves on to level 0 of the next stage, up to stage 2.
 	/// </summary>
 	public void next_level()
 	{
@@ -1564,15 +1564,21 @@ public class GameUI : MonoBehaviour
 		}
 		else
 		{
-			if(GlovalScripts.gv_level_Index==9 && GlovalScripts.gv_stage_val==0)
+			if(GlovalScripts.gv_level_Index==19 && GlovalScripts.gv_stage_val==0)
 			{
 				GlovalScripts.gv_level_Index=0;
 				GlovalScripts.gv_stage_val=1;
+				Time.timeScale=1;
+				GlovalScripts.g_admob_flag=true;
+				Application.LoadLevel("Jet Plane (2 Axis)");
 			}
-			else if(GlovalScripts.gv_level_Index==9 && GlovalScripts.gv_stage_val==1)
+			else if(GlovalScripts.gv_level_Index==19 && GlovalScripts.gv_stage_val==1)
 			{
 				GlovalScripts.gv_level_Index=0;
 				GlovalScripts.gv_stage_val=2;
+				Time.timeScale=1;
+				GlovalScripts.g_admob_flag=true;
+				Application.LoadLevel("Jet Plane (2 Axis)");
 			}
 			
 		}

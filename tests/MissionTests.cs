@@ -12,7 +12,7 @@ public class MissionTests
 		Assert.False(GlovalScripts.Chang_Level_Succese_flag);
 		Play.Run(host, "wait 600");
 		Assert.Equal("00 : 00", Play.Text("GameLogicScript.timeUILabel"));
-		Assert.True(Play.On("GameUI.succes_pannel_end"));
+		Assert.True(Play.On("GameUI.succes_pannel"));
 	}
 
 	[Fact]
@@ -197,7 +197,7 @@ public class MissionTests
 	[Fact]
 	public void SuccessShowsTheSuccessPanelAndFreezesTime()
 	{
-		Host host = Play.Flight(1);
+		Host host = Play.Flight(4);
 		int ads = AdmobAd.Instance().interstitialRequests;
 		Play.Run(host, "set Chang_Level_Succese_flag true", "wait 0.1");
 		Assert.True(Play.On("GameUI.succes_pannel"));
@@ -209,9 +209,9 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void SuccessFromLevelFourShowsTheEndPanel()
+	public void SuccessOnTheLastLevelShowsTheEndPanel()
 	{
-		Host host = Play.Flight(4);
+		Host host = Play.Flight(19);
 		Play.Run(host, "set Chang_Level_Succese_flag true", "wait 0.1");
 		Assert.True(Play.On("GameUI.succes_pannel_end"));
 		Assert.False(Play.On("GameUI.succes_pannel"));
@@ -238,9 +238,16 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void NextLevelStaysOnTheLastLevel()
+	public void NextLevelOnTheLastLevelStartsTheNextStageUntilTheLast()
 	{
 		Host host = Play.Flight(19);
+		Play.Run(host, "set Chang_Level_Succese_flag true", "wait 0.1", "click next_level", "wait 0.02");
+		Assert.Equal(0, GlovalScripts.gv_level_Index);
+		Assert.Equal(1, GlovalScripts.gv_stage_val);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.True(Play.On("GameLogicScript.ice_obj"));
+
+		host = Play.Flight(19, 2);
 		GameObject manager = Host.Find("Manager");
 		Play.Run(host, "set Chang_Level_Succese_flag true", "wait 0.1", "click next_level", "wait 0.02");
 		Assert.Equal(19, GlovalScripts.gv_level_Index);
