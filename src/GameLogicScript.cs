@@ -410,7 +410,7 @@ public class GameLogicScript : MonoBehaviour {
 		}
 
 		// Final handoff: once the 2-second grace time runs out and the mission has not been won,
-		// briefing objects turn off and the flight camera turns on.
+		// briefing objects turn off and the flight camera turns on, once for each arming.
 		if(brififing_true_end_flag)
 		{
 			if(!GlovalScripts.succes_flag)
@@ -428,7 +428,8 @@ public class GameLogicScript : MonoBehaviour {
                     window_panel.gameObject.SetActive(true);
 					known_flag = true;
 					GlovalScripts.start_brifing_flag = true;
-					radar_once_flag = true;
+					GlovalScripts.brifing_end_flag = true;
+					brififing_true_end_flag = false;
                     window_panel.gameObject.SetActive(true);
 				}
 			}

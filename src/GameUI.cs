@@ -538,6 +538,8 @@ public class GameUI : MonoBehaviour
 				GlovalScripts.gv_speed_val=1.0f;
 				GlovalScripts.fly_Up_state_flag=true;
 				
+				weel_Obj.gameObject.SetActive(false);
+				
 			}
 			else if(GlovalScripts.gv_level_Index==5)
 			{

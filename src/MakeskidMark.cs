@@ -13,7 +13,8 @@ public class MakeskidMark : MonoBehaviour {
 
 	/// <summary>
 	/// Each wheel keeps the index returned by the previous AddSkidMark call, so successive marks
-	/// join into one continuous trail.
+	/// join into one continuous trail; a frame off the Floor sets it to -1, so the next mark starts
+	/// a new trail.
 	/// </summary>
 	private int leftSkidmarkIndex = 1;
 	private int rightSkidmarkIndex = 1;
@@ -38,6 +39,8 @@ public class MakeskidMark : MonoBehaviour {
 		                                          lhit.normal,
 		                                          1.0F,
 		                                          leftSkidmarkIndex);
+        } else {
+            leftSkidmarkIndex = -1;
         }
 
         RaycastHit mhit;
@@ -46,6 +49,8 @@ public class MakeskidMark : MonoBehaviour {
                                                           mhit.normal,
                                                           1.0F,
                                                           middleSkidmarkIndex);
+        } else {
+            middleSkidmarkIndex = -1;
         }
         
         RaycastHit hit;
@@ -54,6 +59,8 @@ public class MakeskidMark : MonoBehaviour {
                                                        hit.normal,
                                                        1.0F,
                                                        rightSkidmarkIndex);
+		} else {
+			rightSkidmarkIndex = -1;
 		}
 	}
 }
