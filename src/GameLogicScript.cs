@@ -92,8 +92,8 @@ public class GameLogicScript : MonoBehaviour {
 	bool once_bool_flag;
 	bool land_flag;
 
-	bool brififing_true_end_flag;
-	float brififing_true_end_time = 2;
+	bool brifing_true_end_flag;
+	float brifing_true_end_time = 2;
 
 	public GoogleAnalyticsV3 googleAnalytics;
 
@@ -114,9 +114,9 @@ public class GameLogicScript : MonoBehaviour {
 	public GameObject level5_drone_objs;
 
 	bool brifing_stop_flag = true;
-	float b_time = 12;
+	float brifing_time = 12;
 	float levelTime = 600;
-	bool retun_flag = true;
+	bool return_flag = true;
 	float return_time = 6;
 
 
@@ -374,7 +374,7 @@ public class GameLogicScript : MonoBehaviour {
 		
 		// After chang_keyi_flag is set, the return prompt shows once return_time falls below 3 and
 		// is hidden after 6 seconds in total.
-		if(retun_flag)
+		if(return_flag)
 		{
 			if(GlovalScripts.chang_keyi_flag)
 			{
@@ -387,7 +387,7 @@ public class GameLogicScript : MonoBehaviour {
 
 				if(return_time <0)
 				{
-					retun_flag = false;
+					return_flag = false;
 				}
 			}
 
@@ -411,12 +411,12 @@ public class GameLogicScript : MonoBehaviour {
 
 		// Final handoff: once the 2-second grace time runs out and the mission has not been won,
 		// briefing objects turn off and the flight camera turns on, once for each arming.
-		if(brififing_true_end_flag)
+		if(brifing_true_end_flag)
 		{
 			if(!GlovalScripts.succes_flag)
 			{
-				brififing_true_end_time -= Time.deltaTime;
-				if(brififing_true_end_time <0)
+				brifing_true_end_time -= Time.deltaTime;
+				if(brifing_true_end_time <0)
 				{
 					if(brifing_sound_source)
 					{
@@ -429,7 +429,7 @@ public class GameLogicScript : MonoBehaviour {
 					known_flag = true;
 					GlovalScripts.start_brifing_flag = true;
 					GlovalScripts.brifing_end_flag = true;
-					brififing_true_end_flag = false;
+					brifing_true_end_flag = false;
                     window_panel.gameObject.SetActive(true);
 				}
 			}
@@ -453,7 +453,7 @@ public class GameLogicScript : MonoBehaviour {
 				
 				once_bool_flag = true;
 				
-				b_time = 8;
+				brifing_time = 8;
 			}
 			
 		}
@@ -490,20 +490,20 @@ public class GameLogicScript : MonoBehaviour {
 		{
 			
 			
-			if(b_time < 5)
+			if(brifing_time < 5)
 			{
 				
 			}
 			
 			
-			b_time -= Time.deltaTime;
+			brifing_time -= Time.deltaTime;
 			
-			if(b_time < 0)
+			if(brifing_time < 0)
 			{
 				
 				land_flag = false ;
 				known_flag = true;
-				b_time = 5;
+				brifing_time = 5;
 				GlovalScripts.start_brifing_flag = true;
                 radar_once_flag = true;
 			}
@@ -511,24 +511,24 @@ public class GameLogicScript : MonoBehaviour {
 
 		
 		
-		// While the briefing is active the window panel is hidden each frame and b_time counts
-		// down; reaching zero starts the handoff to flight.
+		// While the briefing is active the window panel is hidden each frame and brifing_time
+		// counts down; reaching zero starts the handoff to flight.
 		if(!brifing_flag)
 		{
 
             window_panel.gameObject.SetActive(false);
             raidar.gameObject.SetActive(true);
 
-			b_time -= Time.deltaTime;
+			brifing_time -= Time.deltaTime;
 			
-			if(b_time < 0)
+			if(brifing_time < 0)
 			{
 				
 				brifing_flag = true;
                 known_flag = true;
-				// b_time is reset to 5 so a later countdown, such as the landing briefing, does
-				// not start already expired.
-				b_time = 5;
+				// brifing_time is reset to 5 so a later countdown, such as the landing briefing,
+				// does not start already expired.
+				brifing_time = 5;
 				
 				GlovalScripts.start_brifing_flag = true;
 				
@@ -605,7 +605,7 @@ public class GameLogicScript : MonoBehaviour {
 			levelTime = 0;
 		}
 		
-		string time = GetTimeString(levelTime);
+		GetTimeString(levelTime);
 		
 	}
 	
@@ -649,11 +649,11 @@ public class GameLogicScript : MonoBehaviour {
 
 	/// <summary>
 	/// Only arms the briefing end timer; the camera itself switches in Update after
-	/// brififing_true_end_time expires.
+	/// brifing_true_end_time expires.
 	/// </summary>
 	public void change_maincamera_func()
 	{
-		brififing_true_end_flag = true;
+		brifing_true_end_flag = true;
 	}
 
 	
@@ -670,7 +670,7 @@ public class GameLogicScript : MonoBehaviour {
 		brifing_flag = true;
 
      
-		brififing_true_end_flag = true;
+		brifing_true_end_flag = true;
 
 		brifing_sound_source.Stop();
 		
@@ -689,11 +689,11 @@ public class GameLogicScript : MonoBehaviour {
 		
 		brifing_sound_source.Stop();
 		
-		brififing_true_end_flag = true;
+		brifing_true_end_flag = true;
 		
 		// A negative time makes the next Update finish the briefing at once, with no 2-second
 		// delay.
-		brififing_true_end_time = -1;
+		brifing_true_end_time = -1;
 		GlovalScripts.start_plane_enjin_sound_falg = true;
 		
 	}
