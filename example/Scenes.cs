@@ -75,7 +75,6 @@ public static class Scenes
 		plane.transform.position = new Vector3(0, 0.6f, 0);
 		plane.AddComponent(typeof(Collider));
 		plane.AddComponent(typeof(PlayerController));
-		plane.AddComponent(typeof(WeaponController));
 		MakeskidMark wheels = (MakeskidMark)plane.AddComponent(typeof(MakeskidMark));
 		wheels.leftSkidmarkPos = Child(plane, "MakeskidMark.leftSkidmarkPos", new Vector3(-2, -0.5f, 0));
 		wheels.rightSkidmarkPos = Child(plane, "MakeskidMark.rightSkidmarkPos", new Vector3(2, -0.5f, 0));

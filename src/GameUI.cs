@@ -970,7 +970,6 @@ public class GameUI : MonoBehaviour
 			 
 			 	{
 				 	play.Active=true;
-                    WeaponController pw= play.GetComponent(typeof(WeaponController)) as WeaponController;
 					
 					// Leaving pause resumes audio, unless the player has muted sound through
 					// audio_stop.
@@ -1159,10 +1158,9 @@ public class GameUI : MonoBehaviour
 		}
 		
 		
-		// The empty strings only turn the count into label text, for example 2 becomes "2".
-		missile_Count.text=string.Empty+GlovalScripts.gv_rocket_Count.ToString()+string.Empty;
+		missile_Count.text=GlovalScripts.gv_rocket_Count.ToString();
 		
-		bomb_Count.text=string.Empty+GlovalScripts.gv_bomb_Count.ToString()+string.Empty;
+		bomb_Count.text=GlovalScripts.gv_bomb_Count.ToString();
 		
 		//炸弹贴
 		if(GlovalScripts.gv_bomb_Count==0 && bomb_fill_flag==false)

@@ -17,7 +17,3 @@ public class PlayerController : MonoBehaviour
 	/// </summary>
 	public bool Active;
 }
-
-public class WeaponController : MonoBehaviour
-{
-}
