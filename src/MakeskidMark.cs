@@ -35,7 +35,7 @@ public class MakeskidMark : MonoBehaviour {
         RaycastHit lhit;
         // The tag check keeps marks off colliders that are not runway.
         if (Physics.Raycast(leftSkidmarkPos.position, -Vector3.up, out lhit, 1.0F)&& lhit.transform.tag=="Floor") {
-            leftSkidmarkIndex = skidmarks.AddSkidMark((leftSkidmarkPos).transform.position,
+            leftSkidmarkIndex = skidmarks.AddSkidMark(leftSkidmarkPos.position,
 		                                          lhit.normal,
 		                                          1.0F,
 		                                          leftSkidmarkIndex);
@@ -45,7 +45,7 @@ public class MakeskidMark : MonoBehaviour {
 
         RaycastHit mhit;
         if (Physics.Raycast(middle_mark.position, -Vector3.up, out mhit, 1.0F)&& mhit.transform.tag=="Floor") {
-            middleSkidmarkIndex = skidmarks.AddSkidMark(middle_mark.transform.position,
+            middleSkidmarkIndex = skidmarks.AddSkidMark(middle_mark.position,
                                                           mhit.normal,
                                                           1.0F,
                                                           middleSkidmarkIndex);
@@ -55,7 +55,7 @@ public class MakeskidMark : MonoBehaviour {
         
         RaycastHit hit;
 		if (Physics.Raycast(rightSkidmarkPos.position, -Vector3.up, out hit, 1.0F)&& hit.transform.tag=="Floor") {
-			rightSkidmarkIndex = skidmarks.AddSkidMark((rightSkidmarkPos).transform.position,
+			rightSkidmarkIndex = skidmarks.AddSkidMark(rightSkidmarkPos.position,
                                                        hit.normal,
                                                        1.0F,
                                                        rightSkidmarkIndex);

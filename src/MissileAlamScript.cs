@@ -27,7 +27,7 @@ public class MissileAlamScript : MonoBehaviour {
 		// the player is gone.
 		if(player.gameObject != null)
 		{
-			transform.position = new Vector3(player.transform.position.x,player.transform.position.y,player.transform.position.z );
+			transform.position = player.transform.position;
 		}
 
 		if(alam_flag)
