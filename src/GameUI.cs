@@ -949,8 +949,7 @@ public class GameUI : MonoBehaviour
 		}
 		
 		
-		// Health fraction for the fill sprite. Player HP 73.6 becomes 73, which becomes 0.73. Full
-		// HP of 100 gives 1.
+		// Health fraction for the fill sprite. Player HP 73 becomes 0.73. Full HP of 100 gives 1.
 		hp_val=Mathf.Floor(GlovalScripts.player_HP)/100;
 		
 		switch(Mode)
